@@ -25,7 +25,7 @@ namespace ObteDor.LanveVel.Network.JsonRpc
 		/// The value of this member is defined by the sender.
 		/// </summary>
 		[Newtonsoft.Json.JsonProperty(PropertyName = "data")]
-		public string Data { get; set; }
+		public object Data { get; set; }
 
 		/// <summary>
 		/// Defines the JSON-RPC specification: requested method not found.

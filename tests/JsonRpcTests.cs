@@ -54,7 +54,7 @@ namespace ObteDor.LanveVel.Network.JsonRpc.Tests
 		}
 
 		/// <summary>
-		/// An error response writes the error's code, message and data, and no result.
+		/// An error response writes the error's code, message and data, and no result; structured data is read back.
 		/// </summary>
 		[Fact]
 		public void ErrorResponseHasErrorAndNoResult()
@@ -66,6 +66,9 @@ namespace ObteDor.LanveVel.Network.JsonRpc.Tests
 			Assert.Equal("Invalid parameters", (string)json["error"]["message"]);
 			Assert.Equal("expected two numbers", (string)json["error"]["data"]);
 			Assert.False(json.ContainsKey("result"));
+
+			var read = JsonConvert.DeserializeObject<JsonRpcResponse>("{\"jsonrpc\":\"2.0\",\"id\":5,\"error\":{\"code\":-32602,\"message\":\"Invalid parameters\",\"data\":{\"field\":\"a\"}}}");
+			Assert.Equal("a", (string)((JObject)read.Error.Data)["field"]);
 		}
 
 		/// <summary>
